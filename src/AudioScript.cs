@@ -41,7 +41,7 @@ public class AudioScript : MonoBehaviour {
 
 	AudioSource MetalFenceSource;
 
-	AudioSource StreetFenceSource;
+	AudioSource StreetLightsSource;
 
 	AudioSource BarrelSource;
 	AudioSource woodenSource;
@@ -81,7 +81,7 @@ public class AudioScript : MonoBehaviour {
 		FenceCollisionSource = getAudioSource (FenceCollisionClip, false, false, 0.1f);
 		walkSource = getAudioSource (walkClip, false, false, 0.1f);
 		MailBoxSource = getAudioSource (MailBoxClip, false, false, 1f);
-		StreetFenceSource = getAudioSource (StreetLightsClip, false, false, 1f);
+		StreetLightsSource = getAudioSource (StreetLightsClip, false, false, 1f);
 		runSource = getAudioSource (runClip, false, false, 0.1f);
 		BrickWallCollisionSource = getAudioSource (BrickWallCollisionClip, false, false, 0.5f);
 		TreeSource = getAudioSource (TreeClip, false, false, 1.0f);
@@ -137,7 +137,7 @@ public class AudioScript : MonoBehaviour {
 			} else if (animation == 13 ) { //Metal Fence collision
 				MetalFenceSource.Play ();
 			} else if (animation == 14 ) { //Step Fence collision
-				StreetFenceSource.Play ();
+				StreetLightsSource.Play ();
 			} else if (animation == 15 ) { //Barrel collision
 				BarrelSource.Play ();
 			} else if (animation == 16 ) { //Wooden Box Collision
